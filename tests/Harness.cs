@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CADView.Tests
+{
+    /// <summary>
+    /// Starts the real MainForm as the program does and calls its own handlers. Modal dialogs
+    /// and message boxes are answered from a timer that runs inside their message loop.
+    /// </summary>
+    public class Harness : IDisposable
+    {
+        public MainForm Main;
+        public List<string> Messages = new List<string>();
+        private Queue<Action<Form>> mAnswers = new Queue<Action<Form>>();
+        private Timer mTimer = new Timer { Interval = 50 };
+
+        public Harness()
+        {
+            Main = new MainForm();
+            Main.Size = new Size(1000, 700);
+            Main.Show();
+            Application.DoEvents();
+            mTimer.Tick += Answer;
+            mTimer.Start();
+        }
+
+        public ViewerForm Viewer { get { return Main.mViewerForm; } }
+
+        public static string Data(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
+        }
+
+        public static string Temp(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+        }
+
+        /// <summary>Calls a private handler of MainForm, as a menu or toolbar click does.</summary>
+        public void Click(string handler)
+        {
+            typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Main, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>The next modal form that opens is handed to answer (a message box is closed and recorded).</summary>
+        public void WhenDialog(Action<Form> answer)
+        {
+            mAnswers.Enqueue(answer);
+        }
+
+        private void Answer(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add(string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                    form.Close();
+                    return;
+                }
+                if (form.Modal && !(form is MainForm) && mAnswers.Count > 0)
+                {
+                    mAnswers.Dequeue()(form);
+                    return;
+                }
+            }
+        }
+
+        public string Status(string name)
+        {
+            return Main.stBar.Items[name].Text;
+        }
+
+        public Bitmap Snapshot()
+        {
+            Bitmap bmp = new Bitmap(Viewer.ClientSize.Width, Viewer.ClientSize.Height);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                typeof(ViewerForm).GetMethod("ViewerForm_Paint", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Viewer, new object[] { Viewer, new PaintEventArgs(g, new Rectangle(Point.Empty, bmp.Size)) });
+            }
+            return bmp;
+        }
+
+        public static int Differences(Bitmap a, Bitmap b)
+        {
+            int n = 0;
+            for (int y = 0; y < a.Height; y += 2)
+                for (int x = 0; x < a.Width; x += 2)
+                    if (a.GetPixel(x, y).ToArgb() != b.GetPixel(x, y).ToArgb())
+                        n++;
+            return n;
+        }
+
+        public void Dispose()
+        {
+            mTimer.Stop();
+            Main.Close();
+            Main.Dispose();
+            Application.DoEvents();
+        }
+    }
+}
