@@ -192,30 +192,34 @@ namespace CADView
             return unit;
         }
 
-        private string AskSaveFile(string filter)
+        private string AskSaveFile(string filter, out int filterIndex)
         {
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
                 dlg.Filter = filter;
+                filterIndex = 0;
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                     return null;
-                mSaveFilterIndex = dlg.FilterIndex;
+                filterIndex = dlg.FilterIndex;
                 return dlg.FileName;
             }
         }
-
-        private int mSaveFilterIndex = 1;
 
         public void SaveAsImage()
         {
             if (cadImage == null)
                 return;
-            string fileName = AskSaveFile("BMP图片(*.bmp)|*.bmp|JPEG图片(*.jpg)|*.jpg|PNG图片(*.png)|*.png|GIF图片(*.gif)|*.gif");
-            if (fileName == null)
-                return;
+            int index;
+            string fileName = AskSaveFile("BMP图片(*.bmp)|*.bmp|JPEG图片(*.jpg)|*.jpg|PNG图片(*.png)|*.png|GIF图片(*.gif)|*.gif", out index);
             ImageFormat[] formats = { ImageFormat.Bmp, ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Gif };
+            if (fileName != null)
+                SaveImageFile(fileName, formats[index - 1]);
+        }
+
+        public void SaveImageFile(string fileName, ImageFormat format)
+        {
             using (Bitmap bmp = RenderBitmap())
-                bmp.Save(fileName, formats[mSaveFilterIndex - 1]);
+                bmp.Save(fileName, format);
         }
 
         public void miSaveFile_Click(object sender, EventArgs e)
@@ -226,7 +230,8 @@ namespace CADView
 
         public void miSaveAsDXF_Click(object sender, EventArgs e)
         {
-            string fileName = AskSaveFile("DXF图纸(*.dxf)|*.dxf");
+            int index;
+            string fileName = AskSaveFile("DXF图纸(*.dxf)|*.dxf", out index);
             if (fileName != null)
                 cadImage.SaveToDXF(fileName);
         }
@@ -235,9 +240,15 @@ namespace CADView
         {
             if (cadImage == null)
                 return;
-            string fileName = AskSaveFile("PDF文件(*.pdf)|*.pdf");
-            if (fileName == null)
-                return;
+            int index;
+            string fileName = AskSaveFile("PDF文件(*.pdf)|*.pdf", out index);
+            if (fileName != null)
+                SavePDFFile(fileName);
+        }
+
+        //一页PDF，图纸放在页边距之内
+        public void SavePDFFile(string fileName)
+        {
             using (PdfDocument doc = new PdfDocument())
             {
                 PdfPage page = doc.AddPage();
@@ -245,7 +256,7 @@ namespace CADView
                 if (bounds.Width > bounds.Height)
                     page.Orientation = PdfSharp.PageOrientation.Landscape;
                 double w = page.Width.Point, h = page.Height.Point;
-                // 以两倍分辨率画成位图，放在页边距之内
+                // 以两倍分辨率画成位图
                 using (Bitmap bmp = new Bitmap((int)(w * 2), (int)(h * 2)))
                 using (MemoryStream stream = new MemoryStream())
                 {

@@ -77,6 +77,29 @@ namespace CADView.Tests
             }
         }
 
+        /// <summary>Drops a file on the main window, as the user does.</summary>
+        public void Drop(string fileName)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, new string[] { fileName });
+            typeof(MainForm).GetMethod("MainForm_DragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Main, new object[] { Main, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All) });
+            Application.DoEvents();
+        }
+
+        /// <summary>A mouse event on the viewer (MouseDown, MouseMove, MouseUp) at a screen point.</summary>
+        public void Mouse(string name, PointF at)
+        {
+            typeof(ViewerForm).GetMethod("ViewerForm_" + name, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Viewer, new object[] { Viewer, new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0) });
+        }
+
+        /// <summary>Where a drawing point is on the viewer now.</summary>
+        public PointF ScreenOf(double x, double y)
+        {
+            CADLib.DrawView view = (CADLib.DrawView)typeof(ViewerForm).GetField("mView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Viewer);
+            return view.ToScreen(new CADLib.DPoint(x, y, 0));
+        }
+
         public string Status(string name)
         {
             return Main.stBar.Items[name].Text;
@@ -106,8 +129,8 @@ namespace CADView.Tests
         public void Dispose()
         {
             mTimer.Stop();
-            Main.Close();
-            Main.Dispose();
+            if (!Main.IsDisposed)
+                Main.Close();
             Application.DoEvents();
         }
     }

@@ -21,5 +21,17 @@ namespace CADView.Tests
                 Assert.Equal(0, h.Main.cbGraphicMode.SelectedIndex);
             }
         }
+    
+        [Fact]
+        public void ExitClosesTheWindowAndItsPanes()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Click("miExit_Click");
+                Assert.True(h.Main.IsDisposed);
+                Assert.True(h.Viewer.IsDisposed);
+                Assert.True(h.Main.mPropForm.IsDisposed);
+            }
+        }
     }
 }
