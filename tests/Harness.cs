@@ -58,23 +58,26 @@ namespace CADView.Tests
             mAnswers.Enqueue(answer);
         }
 
+        private int mWaiting;
+
         private void Answer(object sender, EventArgs e)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+            Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            Form dialog = forms.LastOrDefault(f => f.Modal && !(f is MainForm));
+            if (box != null)
             {
-                if (form.GetType().Name == "MessageBoxForm")
-                {
-                    Messages.Add(string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
-                    form.Close();
-                    return;
-                }
-                if (form.Modal && !(form is MainForm) && mAnswers.Count > 0)
-                {
-                    mAnswers.Dequeue()(form);
-                    return;
-                }
+                Messages.Add(string.Join(" ", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                box.Close();
             }
+            else if (dialog == null)
+                mWaiting = 0;
+            // 答复在定时器之外执行，答复中弹出的消息框仍能被关闭；没人答复的对话框过一会儿关掉
+            else if (mAnswers.Count > 0)
+                dialog.BeginInvoke(mAnswers.Dequeue(), dialog);
+            else if (++mWaiting > 40)
+                dialog.Close();
         }
 
         /// <summary>Drops a file on the main window, as the user does.</summary>
@@ -98,6 +101,12 @@ namespace CADView.Tests
         {
             CADLib.DrawView view = (CADLib.DrawView)typeof(ViewerForm).GetField("mView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Viewer);
             return view.ToScreen(new CADLib.DPoint(x, y, 0));
+        }
+
+        public bool Checked(string item)
+        {
+            object control = typeof(MainForm).GetField(item).GetValue(Main);
+            return (bool)control.GetType().GetProperty("Checked").GetValue(control);
         }
 
         public string Status(string name)
