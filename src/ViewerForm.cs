@@ -161,12 +161,13 @@ namespace CADView
         //剪贴板中的图片作为图纸打开
         public void GetFromClipboard()
         {
-            if (!Clipboard.ContainsImage())
+            Image picture = Clipboard.GetImage() ?? Clipboard.GetData(typeof(Bitmap).FullName) as Image;
+            if (picture == null)
             {
                 ShowMessage("剪贴板中没有图片");
                 return;
             }
-            SetImage(CADImage.FromBitmap(new Bitmap(Clipboard.GetImage())), "剪贴板");
+            SetImage(CADImage.FromBitmap(new Bitmap(picture)), "剪贴板");
         }
 
         #endregion
@@ -335,8 +336,12 @@ namespace CADView
         {
             if (cadImage == null)
                 return;
-            using (Bitmap bmp = RenderBitmap())
-                Clipboard.SetImage(bmp);
+            // Mono 读不回标准的位图格式，再按类型名放一份
+            DataObject data = new DataObject();
+            Bitmap bmp = RenderBitmap();
+            data.SetImage(bmp);
+            data.SetData(typeof(Bitmap).FullName, bmp);
+            Clipboard.SetDataObject(data, true);
         }
 
         public void miCopyAsBMP_Click(object sender, EventArgs e)
