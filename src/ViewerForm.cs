@@ -277,7 +277,6 @@ namespace CADView
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             DrawView view = FitView(e.MarginBounds);
-            e.Graphics.SetClip(e.MarginBounds);
             cadImage.Draw(e.Graphics, view, mOptions, null);
             e.HasMorePages = false;
         }
