@@ -9,8 +9,8 @@ namespace CADView
     {
         public static String strAppName = "CAD迷你编辑器V1.0";  //软件标题
         /// <summary>
-        /// True means free edition, false means professional; default is professional.
+        /// True means the registered (professional) edition, false the free trial; JudgeVersion sets it at start.
         /// </summary>
-        public static bool versionType = false;  //区分免费版 true  专业版 false
+        public static bool versionType = false;  //区分专业版 true  免费试用版 false
     }
 }
