@@ -155,7 +155,6 @@ namespace CADView
                 return;
             }
             openFile(tempFile);
-            ChangeControlState();
         }
 
         //剪贴板中的图片作为图纸打开
@@ -387,6 +386,14 @@ namespace CADView
             get { return new PointF(ClientSize.Width / 2f, ClientSize.Height / 2f); }
         }
 
+        //把图元（null 时整个图纸）移到查看器中心
+        private void CenterOn(CADEntity only)
+        {
+            RectangleF b = cadImage.GetBounds(mView, mOptions, only);
+            mView.OffsetX += Center.X - (b.X + b.Width / 2);
+            mView.OffsetY += Center.Y - (b.Y + b.Height / 2);
+        }
+
         public void miZoom_Click(double factor)
         {
             SetZoom(factor, Center);
@@ -455,9 +462,7 @@ namespace CADView
                 {
                     //三维动态观察：拖动转动视图，图形保持在中心
                     mView.Orbit(dx * 0.5, dy * 0.5);
-                    RectangleF b = cadImage.GetBounds(mView, mOptions, null);
-                    mView.OffsetX += Center.X - (b.X + b.Width / 2);
-                    mView.OffsetY += Center.Y - (b.Y + b.Height / 2);
+                    CenterOn(null);
                 }
                 else
                 {
@@ -780,9 +785,7 @@ namespace CADView
             int next = words == mFindWords ? (Array.IndexOf(texts, mFound) + 1) % texts.Length : 0;
             mFindWords = words;
             mFound = texts[next];
-            RectangleF b = cadImage.GetBounds(mView, mOptions, mFound);
-            mView.OffsetX += Center.X - (b.X + b.Width / 2);
-            mView.OffsetY += Center.Y - (b.Y + b.Height / 2);
+            CenterOn(mFound);
             SelectEntity(mFound);
         }
 
