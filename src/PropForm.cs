@@ -19,6 +19,7 @@ namespace CADView
         public void ShowObject(object obj)
         {
             propertyGrid1.SelectedObject = obj;
+            propertyGrid1.Refresh(); //同一对象（如切换布局后的图纸）也重新读取
         }
 
         private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)

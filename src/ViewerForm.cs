@@ -160,7 +160,16 @@ namespace CADView
         //剪贴板中的图片作为图纸打开
         public void GetFromClipboard()
         {
-            Image picture = Clipboard.GetImage() ?? Clipboard.GetData(typeof(Bitmap).FullName) as Image;
+            Image picture;
+            try
+            {
+                picture = Clipboard.GetImage() ?? Clipboard.GetData(typeof(Bitmap).FullName) as Image;
+            }
+            catch (Exception ex)
+            {
+                ShowMessage("无法读取剪贴板：\n" + ex.Message);
+                return;
+            }
             if (picture == null)
             {
                 ShowMessage("剪贴板中没有图片");
@@ -298,11 +307,13 @@ namespace CADView
         {
             try
             {
+                PrintController controller = mPrintDocument.PrintController;
                 using (PrintPreviewDialog dlg = new PrintPreviewDialog())
                 {
                     dlg.Document = mPrintDocument;
                     dlg.ShowDialog(this);
                 }
+                mPrintDocument.PrintController = controller; //Mono 预览后留下预览的控制器，打印前换回
             }
             catch (Exception ex)
             {

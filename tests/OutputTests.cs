@@ -1,11 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CADLib;
@@ -87,6 +90,23 @@ namespace CADView.Tests
         }
 
         [Fact]
+        public void PrintAfterAPreviewGoesToThePrinter()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Viewer.openFile(Harness.Data("sample.dxf"));
+                PrintDocument doc = (PrintDocument)typeof(ViewerForm).GetField("mPrintDocument", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(h.Viewer);
+                List<bool> previews = new List<bool>();
+                doc.BeginPrint += (s, e) => previews.Add(doc.PrintController.IsPreview);
+                h.WhenDialog(f => { Application.DoEvents(); f.Close(); });
+                h.Click("miPrintPreview_Click");
+                h.Click("tlbPrint_Click");
+                Assert.Equal(new[] { true, false }, previews);
+                Assert.Empty(h.Messages);
+            }
+        }
+
+        [Fact]
         public void ClipboardImageOpensAsADrawingAndNoImageIsRefused()
         {
             using (Harness h = new Harness())
@@ -96,6 +116,17 @@ namespace CADView.Tests
                 Assert.Null(h.Viewer.cadImage);
                 Assert.Contains("剪贴板", Assert.Single(h.Messages));
                 h.Viewer.openFile(Harness.Data("sample.dxf"));
+                // 别的程序放进剪贴板的图片 Mono 读不了：提示，原来的图纸保留
+                string png = Harness.Temp(".png");
+                new Bitmap(8, 8).Save(png, ImageFormat.Png);
+                using (Process xclip = Process.Start(new ProcessStartInfo("xclip", "-quiet -selection clipboard -t image/png -i " + png) { UseShellExecute = false }))
+                {
+                    Thread.Sleep(500);
+                    h.Click("tlbOpenFromClipboard_Click");
+                    xclip.Kill();
+                }
+                Assert.Contains("剪贴板", h.Messages[1]);
+                Assert.Equal("sample.dxf", Path.GetFileName(h.Status("sbOpen")));
                 h.Click("tlbSaveImageClip_Click");
                 h.Click("miClosePicture_Click");
                 h.Click("tlbOpenFromClipboard_Click");

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using CADLib;
 using Xunit;
 
@@ -80,6 +82,13 @@ namespace CADView.Tests
                 h.Main.cbLayouts.SelectedIndex = 1;
                 Assert.Equal(new[] { "CIRCLE", "TEXT" }, h.Viewer.cadImage.CurrentEntities.Select(e => e.EntityType));
                 Assert.Equal("100%", h.Status("sbScale"));
+                // 属性面板选中的一行（图元数）显示的是这个布局的
+                PropertyGrid grid = h.Main.mPropForm.propertyGrid1;
+                Assert.Equal("图元数", grid.SelectedGridItem.Label);
+                List<Control> all = new List<Control> { grid };
+                for (int i = 0; i < all.Count; i++)
+                    all.AddRange(all[i].Controls.Cast<Control>());
+                Assert.Equal("2", all.OfType<TextBox>().Single(t => t.Visible).Text);
             }
         }
 
