@@ -18,8 +18,11 @@ namespace CADView
 
         public void ShowObject(object obj)
         {
-            propertyGrid1.SelectedObject = obj;
-            propertyGrid1.Refresh(); //同一对象（如切换布局后的图纸）也重新读取
+            //同一对象（如切换布局后的图纸）也重新读取
+            if (propertyGrid1.SelectedObject == obj)
+                propertyGrid1.Refresh();
+            else
+                propertyGrid1.SelectedObject = obj;
         }
 
         private void propertyGrid1_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
