@@ -82,10 +82,10 @@ namespace CADView
 			// index 1. Any further arguments are ignored.
 			if(strArgArray.Length > 1)
 			{
-				// The match is a case-sensitive substring test, not an extension check. "A.DWG" is
-				// ignored, while "plan.dwg.bak" is accepted. The test is "> 0" rather than ">= 0",
+				// The match is a case-insensitive substring test, not an extension check. "A.DWG" is
+				// accepted, and so is "plan.dwg.bak". The test is "> 0" rather than ">= 0",
 				// so a path that starts with ".dwg" is rejected.
-				if( (strArgArray[1].IndexOf(".dwg") > 0) || (strArgArray[1].IndexOf(".dxf") > 0) )
+				if( (strArgArray[1].IndexOf(".dwg", StringComparison.OrdinalIgnoreCase) > 0) || (strArgArray[1].IndexOf(".dxf", StringComparison.OrdinalIgnoreCase) > 0) )
 				{
 					mViewerForm.openFile(strArgArray[1]);
 				}
@@ -859,7 +859,8 @@ namespace CADView
             RegistryKey rootKey = Registry.ClassesRoot;
 
             //添加一个新的文件扩展名关联。
-            if (rootKey.OpenSubKey("CADViewer.dwg") == null)
+            RegistryKey progIdKey = rootKey.OpenSubKey("CADViewer.dwg");
+            if (progIdKey == null)
             {
                 RegistryKey subKey = rootKey.CreateSubKey("CADViewer.dwg");
                 if (subKey == null)
@@ -930,8 +931,13 @@ namespace CADView
                 }
                 subkeyC.SetValue("", "\"" + fileName + "\"" + " \"%1\"", RegistryValueKind.String);
                 subkeyC.Close();
-                subkeyB.Close();
+                subkeyD.Close();
+                subkeyA.Close();
                 subKey.Close();
+            }
+            else
+            {
+                progIdKey.Close();
             }
 
 
