@@ -654,7 +654,7 @@ namespace CADView
             this.ToolStripMenuItemContactUs.Name = "ToolStripMenuItemContactUs";
             this.ToolStripMenuItemContactUs.Size = new System.Drawing.Size(126, 22);
             this.ToolStripMenuItemContactUs.Text = "联系我们";
-            this.ToolStripMenuItemContactUs.Click += new System.EventHandler(this.你好ToolStripMenuItem_Click);
+            this.ToolStripMenuItemContactUs.Click += new System.EventHandler(this.ToolStripMenuItemContactUs_Click);
             // 
             // 使用教程ToolStripMenuItem
             // 
@@ -1165,7 +1165,7 @@ namespace CADView
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "互盾CAD转PDF转换器V1.0";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
-            this.Load += new System.EventHandler(this.ViewerMainForm_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.MainForm_DragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.MainForm_DragEnter);
             this.menuStrip1.ResumeLayout(false);

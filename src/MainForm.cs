@@ -30,7 +30,7 @@ namespace CADView
 		/// hidden. A file named on the command line is opened last, once the viewer is fully set
 		/// up.
 		/// </summary>
-		private void ViewerMainForm_Load(object sender, EventArgs e)
+		private void MainForm_Load(object sender, EventArgs e)
 		{
 			//设置为32*32的控件图标
             toolStrip1.ImageScalingSize = new Size(32, 32);
@@ -107,7 +107,7 @@ namespace CADView
 		{
 			// These menu commands need a loaded drawing, so with no drawing the click does
 			// nothing. This guard dereferences mViewerForm directly, so it relies on
-			// ViewerMainForm_Load having already run.
+			// MainForm_Load having already run.
 			if (mViewerForm.cadImage == null)
 				return;
 			mViewerForm.miSaveFile_Click(sender, e);
@@ -151,7 +151,7 @@ namespace CADView
 		//退出
 		private void miExit_Click(object sender, EventArgs e)
 		{
-			// The viewer is only null before ViewerMainForm_Load has run. This guard keeps early
+			// The viewer is only null before MainForm_Load has run. This guard keeps early
 			// clicks harmless.
 			if(mViewerForm == null)
 				return;
@@ -963,7 +963,7 @@ namespace CADView
             rootKey.Close();
         }
 
-        private void 你好ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void ToolStripMenuItemContactUs_Click(object sender, EventArgs e)
         {
             // Opens the page in Internet Explorer specifically, not in the system default browser.
             System.Diagnostics.Process.Start("iexplore.exe", "http://url.vendor.example/software/cad2pdf/1/contact/");

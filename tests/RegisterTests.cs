@@ -113,7 +113,7 @@ namespace CADView.Tests
             {
                 using (Harness h = new Harness())
                 {
-                    h.Click("你好ToolStripMenuItem_Click");
+                    h.Click("ToolStripMenuItemContactUs_Click");
                     h.Click("使用教程ToolStripMenuItem_Click");
                     h.Click("常见问题ToolStripMenuItem_Click");
                 }
