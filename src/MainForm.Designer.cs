@@ -77,7 +77,7 @@ namespace CADView
             this.miUseSHXFonts = new System.Windows.Forms.ToolStripMenuItem();
             this.miUseDoubleBuffering = new System.Windows.Forms.ToolStripMenuItem();
             this.miShowStructure = new System.Windows.Forms.ToolStripMenuItem();
-            this.cADFilesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.miDisplay = new System.Windows.Forms.ToolStripMenuItem();
             this.miDrawNormalColor = new System.Windows.Forms.ToolStripMenuItem();
             this.miDrawBlackColor = new System.Windows.Forms.ToolStripMenuItem();
             this.miWhiteBackground = new System.Windows.Forms.ToolStripMenuItem();
@@ -160,7 +160,7 @@ namespace CADView
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miFile,
             this.mView,
-            this.cADFilesMenuItem,
+            this.miDisplay,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -426,9 +426,9 @@ namespace CADView
             this.miShowStructure.Text = "显示结构";
             this.miShowStructure.Click += new System.EventHandler(this.miShowStructure_Click);
             // 
-            // cADFilesMenuItem
+            // miDisplay
             // 
-            this.cADFilesMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miDisplay.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miDrawNormalColor,
             this.miDrawBlackColor,
             this.miWhiteBackground,
@@ -443,9 +443,9 @@ namespace CADView
             this.miLayersShow,
             this.mi3DViews,
             this.miEnable3DOrbit});
-            this.cADFilesMenuItem.Name = "cADFilesMenuItem";
-            this.cADFilesMenuItem.Size = new System.Drawing.Size(45, 20);
-            this.cADFilesMenuItem.Text = "显示";
+            this.miDisplay.Name = "miDisplay";
+            this.miDisplay.Size = new System.Drawing.Size(45, 20);
+            this.miDisplay.Text = "显示";
             // 
             // miDrawNormalColor
             // 
@@ -1190,7 +1190,7 @@ namespace CADView
         public System.Windows.Forms.ToolStripMenuItem miOpenFromWeb;
         public System.Windows.Forms.ToolStripMenuItem miSaveFile;
         public System.Windows.Forms.ToolStripMenuItem mView;
-        public System.Windows.Forms.ToolStripMenuItem cADFilesMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem miDisplay;
         public System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem miAbout;
         public System.Windows.Forms.ToolStripMenuItem miSaveAsDXF;
