@@ -855,7 +855,7 @@ namespace CADView
             // moved. Each early return closes the keys opened so far.
             string fileName = System.Windows.Forms.Application.ExecutablePath;//获取程序的全部路径
 
-            string content = System.Windows.Forms.Application.StartupPath + "\\";         //获取程序的当前启动目录
+            string startupPath = System.Windows.Forms.Application.StartupPath + "\\";         //获取程序的当前启动目录
             RegistryKey rootKey = Registry.ClassesRoot;
 
             //添加一个新的文件扩展名关联。
@@ -870,36 +870,36 @@ namespace CADView
                 }
                 subKey.SetValue("", "CADViewer专用的Dwg文件 ", RegistryValueKind.String);
 
-                RegistryKey subkeyA1 = subKey.CreateSubKey("DefaultIcon");
-                if (subkeyA1 == null)
+                RegistryKey iconKey = subKey.CreateSubKey("DefaultIcon");
+                if (iconKey == null)
                 {
                     subKey.Close();
                     rootKey.Close();
                     return;
                 }
-                subkeyA1.SetValue("", content + "logo.ico", RegistryValueKind.String);
-                subkeyA1.Close();
+                iconKey.SetValue("", startupPath + "logo.ico", RegistryValueKind.String);
+                iconKey.Close();
 
-                RegistryKey subkeyA = subKey.CreateSubKey("shell");
-                if (subkeyA == null)
+                RegistryKey shellKey = subKey.CreateSubKey("shell");
+                if (shellKey == null)
                 {
                     subKey.Close();
                     rootKey.Close();
                     return;
                 }
-                RegistryKey subkeyB = subkeyA.CreateSubKey("open");
-                if (subkeyB == null)
+                RegistryKey openKey = shellKey.CreateSubKey("open");
+                if (openKey == null)
                 {
-                    subkeyA.Close();
+                    shellKey.Close();
                     subKey.Close();
                     rootKey.Close();
                     return;
                 }
-                RegistryKey subkeyC = subkeyB.CreateSubKey("command");
-                if (subkeyC == null)
+                RegistryKey commandKey = openKey.CreateSubKey("command");
+                if (commandKey == null)
                 {
-                    subkeyB.Close();
-                    subkeyA.Close();
+                    openKey.Close();
+                    shellKey.Close();
                     subKey.Close();
                     rootKey.Close();
                     return;
@@ -907,32 +907,32 @@ namespace CADView
 
                 // The executable path and %1 are both quoted, so paths with spaces survive. For an
                 // executable at C:\Tools\app.exe, the command is "C:\Tools\app.exe" "%1".
-                subkeyC.SetValue("", "\"" + fileName + "\"" + " \"%1\"", RegistryValueKind.String);
-                subkeyC.Close();
-                subkeyB.Close();
-                RegistryKey subkeyD = subkeyA.CreateSubKey("play");
-                if (subkeyD == null)
+                commandKey.SetValue("", "\"" + fileName + "\"" + " \"%1\"", RegistryValueKind.String);
+                commandKey.Close();
+                openKey.Close();
+                RegistryKey playKey = shellKey.CreateSubKey("play");
+                if (playKey == null)
                 {
-                    subkeyA.Close();
+                    shellKey.Close();
                     subKey.Close();
                     rootKey.Close();
                     return;
                 }
-                subkeyD.SetValue("", "用CAD迷你编辑器打开", RegistryValueKind.String);
+                playKey.SetValue("", "用CAD迷你编辑器打开", RegistryValueKind.String);
 
-                subkeyC = subkeyD.CreateSubKey("command");
-                if (subkeyC == null)
+                commandKey = playKey.CreateSubKey("command");
+                if (commandKey == null)
                 {
-                    subkeyD.Close();
-                    subkeyA.Close();
+                    playKey.Close();
+                    shellKey.Close();
                     subKey.Close();
                     rootKey.Close();
                     return;
                 }
-                subkeyC.SetValue("", "\"" + fileName + "\"" + " \"%1\"", RegistryValueKind.String);
-                subkeyC.Close();
-                subkeyD.Close();
-                subkeyA.Close();
+                commandKey.SetValue("", "\"" + fileName + "\"" + " \"%1\"", RegistryValueKind.String);
+                commandKey.Close();
+                playKey.Close();
+                shellKey.Close();
                 subKey.Close();
             }
             else
@@ -943,20 +943,20 @@ namespace CADView
 
             // The extension is pointed at the ProgID only if its key already exists. It is never
             // created here.
-            RegistryKey subkeyA2 = rootKey.OpenSubKey(".dwg", true);
+            RegistryKey dwgKey = rootKey.OpenSubKey(".dwg", true);
 
-            if (subkeyA2 != null)
+            if (dwgKey != null)
             {
-                subkeyA2.SetValue("", "CADViewer.dwg", RegistryValueKind.String);
-                subkeyA2.Close();
+                dwgKey.SetValue("", "CADViewer.dwg", RegistryValueKind.String);
+                dwgKey.Close();
             }
 
-            RegistryKey subkeyA3 = rootKey.OpenSubKey(".dxf", true);
-            if (subkeyA3 != null)
+            RegistryKey dxfKey = rootKey.OpenSubKey(".dxf", true);
+            if (dxfKey != null)
             {
                 // DXF files share the DWG ProgID, so both open through the same command.
-                subkeyA3.SetValue("", "CADViewer.dwg", RegistryValueKind.String);
-                subkeyA3.Close();
+                dxfKey.SetValue("", "CADViewer.dwg", RegistryValueKind.String);
+                dxfKey.Close();
             }
 
 
