@@ -779,11 +779,7 @@ namespace CADView
             if (dwgFileName.Length == 0)
                 return;
 
-            dwgFileName[0].Trim();
-
-            string strFN = dwgFileName[0];
-
-            mViewerForm.openFile(strFN);
+            mViewerForm.openFile(dwgFileName[0]);
 
         }
 
