@@ -36,7 +36,7 @@ namespace CADView
             toolStrip1.ImageScalingSize = new Size(32, 32);
 
             // Replaces the title set in the designer each time the form loads.
-            this.Text = "CAD迷你编辑器V1.0";
+            this.Text = CADViewConst.strAppName;
 
 
             //创建属性窗口面板
